@@ -1,0 +1,405 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+
+namespace DradaZa
+{
+    public partial class ExifDisplay : Form
+    {
+        public ExifDisplay()
+        {
+            InitializeComponent();
+        }
+
+        //function to display the exif header and values in a listview
+        public void DisplayExifItems(List<string> Header,List<string> values)
+        {
+            // Adds one row per value, labelled by the header at the same index. Rows are appended
+            // to whatever the list already holds, so a second call adds a second set. Header needs
+            // at least as many entries as values. A shorter list throws and shows the message box,
+            // and rows added before the failure remain.
+            try
+            {
+                // One array serves every row, and its two slots are overwritten before each new
+                // ListViewItem is built from it.
+                string[] strValues = new string[2];  
+                for (int i = 0; i < values.Count; i++)
+                {
+                    strValues[0] = Header[i];
+                    strValues[1] = values[i];
+                    ListViewItem iteam = new ListViewItem(strValues);
+                    lstViewExif.Items.Add(iteam);
+                }
+            }
+            catch(Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        //function to parse the exif data into required format and fill them up in a listview
+        public void ParseTagItems(List<string> values)
+        {
+            // Turns lines of the form KEY:value into display rows. Only the prefixes tested below
+            // produce rows, in input order. Any other line is ignored, and a repeated key yields a
+            // repeated row. Header and strValues are always added to together, so entry i of one
+            // labels entry i of the other, which DisplayExifItems relies on. A null list throws
+            // and ends in the message box with no rows shown.
+            try
+            {
+                List<string> strValues = new List<string>();
+                List<string> Header = new List<string>();
+                // Scratch array reused by every branch for the pieces of the current line.
+                String[] FilePath = null;
+                for (int i = 0; i < values.Count; i++)
+                {
+                    if (values[i].StartsWith("File Name :"))
+                    {
+                        // The file name becomes the window caption rather than a row. Only the
+                        // text between the first and second colon is used, so "File Name : a.jpg"
+                        // gives " a.jpg", leading space included.
+                        FilePath = values[i].Split(':');
+                        Text = FilePath[1];
+                    }
+                    else if (values[i].StartsWith("TAG_EQUIP_MAKE:"))
+                    {
+                        // The value is the text after the first colon, up to any next colon. A key
+                        // with nothing after it gives an empty value, since Split still returns
+                        // two pieces.
+                        FilePath = values[i].Split(':');
+                        // A value ending in a NUL character loses exactly that one character, so
+                        // "abc\0" becomes "abc". Only one trailing NUL is removed.
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Make");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+
+                        }
+                        else
+                        {
+                            Header.Add("Make");
+                            strValues.Add(FilePath[1]);
+                        }
+                    }
+                    else if (values[i].StartsWith("TAG_EQUIP_MODEL:"))
+                    {
+                        // Every single-value tag below repeats the same split and trailing-NUL
+                        // strip, changing only the row label.
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Model");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Model");
+                            strValues.Add(FilePath[1]);
+                        }
+                    }
+                    else if (values[i].StartsWith("TAG_ORIENTATION:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Orientation");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Orientation");
+                            strValues.Add(FilePath[1]);
+                        }
+                    }
+                    else if (values[i].StartsWith("TAG_X_RESOLUTION:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("X Resolution");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("X Resolution");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("TAG_Y_RESOLUTION:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Y Resolution");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Y Resolution");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("TAG_RESOLUTION_UNIT:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Resolution Unit");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Resolution Unit");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("TAG_DATE_TIME:"))
+                    {
+                        // Date values contain colons themselves, so every piece after the key is
+                        // rejoined. Each piece is followed by a colon, so "TAG_DATE_TIME:a:b:c"
+                        // gives "a:b:c:" with a trailing colon. No NUL stripping is done here.
+                        FilePath = values[i].Split(':');
+                        StringBuilder builder = new StringBuilder();
+                        for (int j = 1; j < FilePath.Length; j++)
+                        {
+                            builder.Append(FilePath[j] + ":");
+                        }
+                        Header.Add("Date Time");
+                        strValues.Add(builder.ToString());
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_TIME:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Exposure Time");
+                            // The unit is added after the NUL is removed, so "1/60\0" shows as
+                            // "1/60 s".
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1) + " s");
+                        }
+                        else
+                        {
+                            Header.Add("Exposure Time");
+                            strValues.Add(FilePath[1] + " s");
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_PROG:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Exposure Program");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Exposure Program");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_ISO_SPEED:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("ISO Speed Ratings");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("ISO Speed Ratings");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_D_T_ORIG:"))
+                    {
+                        // Same rejoin as Date Time, trailing colon included.
+                        FilePath = values[i].Split(':');
+                        StringBuilder builder = new StringBuilder();
+                        for (int j = 1; j < FilePath.Length; j++)
+                        {
+                            builder.Append(FilePath[j] + ":");
+                        }
+                        Header.Add("Date Time Original");
+                        strValues.Add(builder.ToString());
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_D_T_DIGITIZED:"))
+                    {
+                        // Same rejoin as Date Time, trailing colon included.
+                        FilePath = values[i].Split(':');
+                        StringBuilder builder = new StringBuilder();
+                        for (int j = 1; j < FilePath.Length; j++)
+                        {
+                            builder.Append(FilePath[j] + ":");
+                        }
+                        Header.Add("Date Time Digitized");
+                        strValues.Add(builder.ToString());
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_COMP_BPP:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Compressed Bpp");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Compressed Bpp");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_BIAS:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Exposure Bias");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Exposure Bias");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_MAX_APERATURE:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Max Aperature");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Max Aperature");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_METERING_MODE:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Metering Mode");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Metering Mode");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_LIGHT_SOURCE:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Light Source");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Light Source");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_FLASH:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Flash");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Flash");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_FOCAL_LENGTH:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Focal Length");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Focal Length");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_COLOR_SPACE:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Color Space");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Color Space");
+                            strValues.Add(FilePath[1]);
+                        }
+
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_PIX_X_DIM:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Image Width");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Image Width");
+                            strValues.Add(FilePath[1]);
+                        }
+                    }
+                    else if (values[i].StartsWith("EXIF_TAG_PIX_Y_DIM:"))
+                    {
+                        FilePath = values[i].Split(':');
+                        if (FilePath[1].EndsWith("\0"))
+                        {
+                            Header.Add("Image Height");
+                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                        }
+                        else
+                        {
+                            Header.Add("Image Height");
+                            strValues.Add(FilePath[1]);
+                        }
+                    }
+                }
+                // Rows are added only after the whole list has been parsed, so an exception
+                // earlier leaves the list view unchanged.
+                DisplayExifItems(Header, strValues);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Drawing
+{
+    /// <summary>
+    /// Specifies a parameter used for interpolation by the IBasicBitmapOps::Rotate or IBasicBitmapOps::Resize 
+    /// methods. You specify an interpolation hint when you change the size of an image.
+    /// </summary>
+    public enum InterpolationHint
+    {
+        /// <summary>
+        /// Use the default interpolation method as defined by the source image.
+        /// </summary>
+        InterpolationHintDefault,
+        /// <summary>
+        /// Use simple pixel replication as described by the PixelFormat24bppRGB enumeration.
+        /// </summary>
+        InterpolationHintNearestNeighbor,
+        /// <summary>
+        /// Read 2x2 pixels for every available pixel in the new image and compute the colors in the destination images as a weighed average of the corresponding 2x2 source pixels.
+        /// </summary>
+        InterpolationHintBilinear,
+        /// <summary>
+        /// Read 4x4 pixels for every available pixel in the new image and compute the colors in the destination image as a weighed average of the corresponding 4x4 source pixels.
+        /// </summary>
+        InterpolationHintAveraging,
+        /// <summary>
+        /// A higher-quality bicubic interpolation mode. In this algorithm, 16 neighboring pixels are weighted according to a cubic function to compute the destination pixel. You can use a cubic filter to resize an image without having to rely on external plug-in filters.
+        /// </summary>
+        InterpolationHintBicubic
+    }
+
+    /// <summary>
+    /// A PropertyItem object stores information about the storage format and size
+    /// of the data in a metadata property.
+    /// </summary>
+    [StructLayout(LayoutKind.Auto)]
+    public struct PropertyItem
+    {
+        /// <summary>
+        /// Specifies the identifier for this metadata property.
+        /// </summary>
+        public ulong id; // Contains an elementid
+        /// <summary>
+        /// Specifies the length of the value array in bytes.
+        /// </summary>
+        public ulong length; // Contains the length of the array pointed to by value. 
+        /// <summary>
+        /// Specifies the storage format for the data in the metadata property.
+        /// </summary>
+        /// <description>
+        /// type: Contains an element of the <see cref="ImageItemType"/> enumeration.
+        /// The type should be converted to int if read from the struct as elementtype contains an enum of type ushort.
+        /// </description>
+        public ushort type; // Contains an elementtype.
+
+        /// <summary>
+        /// Specifies the value of this metadata property.
+        /// </summary>
+        /// <description>
+        /// length: Value of an element, expressed in bytes. For multivalued elements (SRationals, for example), Length is the size of the entire array.
+        /// </description>
+        public byte[] value; // Contains the array of metadata elements. Different elements may need different casts.
+
+        /// <summary>
+        /// Element converted to string type
+        /// </summary>
+        public string ConvValue;
+    }
+
+    /// <summary>
+    /// A collection of property item
+    /// </summary>    
+    public struct PropertyItems
+    {
+        /// <summary>
+        /// list of PropertyItem
+        /// </summary>
+        public PropertyItem[] items;
+    }    
+}
