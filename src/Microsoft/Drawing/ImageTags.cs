@@ -78,4 +78,33 @@ namespace Microsoft.Drawing
         /// </summary>
         public PropertyItem[] items;
     }    
+
+    /// <summary>
+    /// EXIF property ids; a member's name is the key that ExifDisplay.ParseTagItems reads.
+    /// </summary>
+    public enum ImageTag
+    {
+        TAG_EQUIP_MAKE = 0x010F,
+        TAG_EQUIP_MODEL = 0x0110,
+        TAG_ORIENTATION = 0x0112,
+        TAG_X_RESOLUTION = 0x011A,
+        TAG_Y_RESOLUTION = 0x011B,
+        TAG_RESOLUTION_UNIT = 0x0128,
+        TAG_DATE_TIME = 0x0132,
+        EXIF_TAG_EXPOSURE_TIME = 0x829A,
+        EXIF_TAG_EXPOSURE_PROG = 0x8822,
+        EXIF_TAG_ISO_SPEED = 0x8827,
+        EXIF_TAG_D_T_ORIG = 0x9003,
+        EXIF_TAG_D_T_DIGITIZED = 0x9004,
+        EXIF_TAG_COMP_BPP = 0x9102,
+        EXIF_TAG_EXPOSURE_BIAS = 0x9204,
+        EXIF_TAG_MAX_APERATURE = 0x9205,
+        EXIF_TAG_METERING_MODE = 0x9207,
+        EXIF_TAG_LIGHT_SOURCE = 0x9208,
+        EXIF_TAG_FLASH = 0x9209,
+        EXIF_TAG_FOCAL_LENGTH = 0x920A,
+        EXIF_TAG_COLOR_SPACE = 0xA001,
+        EXIF_TAG_PIX_X_DIM = 0xA002,
+        EXIF_TAG_PIX_Y_DIM = 0xA003
+    }
 }
