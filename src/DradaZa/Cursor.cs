@@ -4,7 +4,8 @@ namespace DradaZa
 {
     /// <summary>
     /// Inside DradaZa, this type wins over System.Windows.Forms.Cursor wherever the bare name
-    /// Cursor is used.
+    /// Cursor is used as a type. Inside a control the inherited Cursor property wins, so forms
+    /// name this type DradaZa.Cursor.
     /// </summary>
     class Cursor
     {

@@ -178,7 +178,7 @@ namespace DradaZa
             // Hides the dialog first so it is not left on screen, TopMost, over the viewer while
             // the viewer loads.
             this.Visible = false;
-            Cursor.SetCursor(Cursor.LoadCursor(IntPtr.Zero, Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
+            DradaZa.Cursor.SetCursor(DradaZa.Cursor.LoadCursor(IntPtr.Zero, DradaZa.Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
             MainWindow objMainWin = new MainWindow(SelectedFileName, m_objThumb);
             objMainWin.Show();
             // These values are assigned after Show(), so MainWindow must not depend on them while
@@ -187,7 +187,7 @@ namespace DradaZa
             // Throws if no thumbnail has focus, since FocusedItem is then null; the viewer window
             // is already shown at that point, so it stays open without its list position.
             objMainWin.FocusedItemIndex = m_objThumb.lstViewThumbnails.FocusedItem.Index;
-            Cursor.SetCursor(Cursor.LoadCursor(IntPtr.Zero, Cursor.IDC_STANDARD_CURSORS.IDC_NO));
+            DradaZa.Cursor.SetCursor(DradaZa.Cursor.LoadCursor(IntPtr.Zero, DradaZa.Cursor.IDC_STANDARD_CURSORS.IDC_NO));
             // Closing the dialog does not close the viewer window, which this method only shows
             // and never keeps a reference to.
             this.Close();
@@ -271,11 +271,11 @@ namespace DradaZa
             this.BackColor = System.Drawing.Color.LightGray;
             this.ClientSize = new System.Drawing.Size(238, 295);
             this.Controls.Add(this.picImage);
-            this.Controls.Add(this.picBase);
             this.Controls.Add(this.imgBtnView);
             this.Controls.Add(this.imgBtnIgnore);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.button2);
+            this.Controls.Add(this.picBase);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -6,7 +6,7 @@ namespace DradaZa
     static class Program
     {
         private const string appName = "E-ImageViewer";
-        private const int ALREADY_EXISTS = 183;
+        internal const int ALREADY_EXISTS = 183;
         internal static int startTicks;
         [MTAThread]
         static void Main()

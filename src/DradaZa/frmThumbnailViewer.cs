@@ -397,7 +397,7 @@ namespace DradaZa
             {
                 this.statusBar.BeginInvoke(new StatusBarUpdate(this.StatusBarStatusUpdate), new object[1] { "Loading..." });
 
-                Cursor.SetCursor(Cursor.LoadCursor(IntPtr.Zero, Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
+                DradaZa.Cursor.SetCursor(DradaZa.Cursor.LoadCursor(IntPtr.Zero, DradaZa.Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
          
                 //Loading Files.
                 this.lstViewThumbnails.BeginInvoke(new ListViewItemUpdate(UpdateListView), FromFileNative(Filename, 70, 70, imgFormat));
@@ -644,7 +644,7 @@ namespace DradaZa
                 // before the tag and image index are read.
                 if (this.lstViewThumbnails.SelectedIndices.Count > 0 && this.lstViewThumbnails.FocusedItem != null)
                 {
-                    Cursor.SetCursor(Cursor.LoadCursor(IntPtr.Zero, Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
+                    DradaZa.Cursor.SetCursor(DradaZa.Cursor.LoadCursor(IntPtr.Zero, DradaZa.Cursor.IDC_STANDARD_CURSORS.IDC_WAIT));
 
                     ImageInformation objImageInformation = (ImageInformation)this.lstViewThumbnails.FocusedItem.Tag;
                     CustomMessageBox objCustomMessage = new CustomMessageBox(this);
@@ -656,7 +656,7 @@ namespace DradaZa
                     objCustomMessage.SelectedImgFormat = objImageInformation.FileFormat;
                     
 
-                    Cursor.SetCursor(Cursor.LoadCursor(IntPtr.Zero, Cursor.IDC_STANDARD_CURSORS.IDC_NO));
+                    DradaZa.Cursor.SetCursor(DradaZa.Cursor.LoadCursor(IntPtr.Zero, DradaZa.Cursor.IDC_STANDARD_CURSORS.IDC_NO));
                                                            
 
                     objCustomMessage.ShowDialog();
