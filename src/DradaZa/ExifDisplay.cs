@@ -161,16 +161,16 @@ namespace DradaZa
                     else if (values[i].StartsWith("TAG_DATE_TIME:"))
                     {
                         // Date values contain colons themselves, so every piece after the key is
-                        // rejoined. Each piece is followed by a colon, so "TAG_DATE_TIME:a:b:c"
-                        // gives "a:b:c:" with a trailing colon. No NUL stripping is done here.
+                        // rejoined with colons between the pieces, and the trailing NUL is
+                        // stripped, so "TAG_DATE_TIME:a:b:c\0" gives "a:b:c".
                         FilePath = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
                         for (int j = 1; j < FilePath.Length; j++)
                         {
-                            builder.Append(FilePath[j] + ":");
+                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
                         }
                         Header.Add("Date Time");
-                        strValues.Add(builder.ToString());
+                        strValues.Add(builder.ToString().TrimEnd('\0'));
                     }
                     else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_TIME:"))
                     {
@@ -221,27 +221,27 @@ namespace DradaZa
                     }
                     else if (values[i].StartsWith("EXIF_TAG_D_T_ORIG:"))
                     {
-                        // Same rejoin as Date Time, trailing colon included.
+                        // Same rejoin as Date Time.
                         FilePath = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
                         for (int j = 1; j < FilePath.Length; j++)
                         {
-                            builder.Append(FilePath[j] + ":");
+                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
                         }
                         Header.Add("Date Time Original");
-                        strValues.Add(builder.ToString());
+                        strValues.Add(builder.ToString().TrimEnd('\0'));
                     }
                     else if (values[i].StartsWith("EXIF_TAG_D_T_DIGITIZED:"))
                     {
-                        // Same rejoin as Date Time, trailing colon included.
+                        // Same rejoin as Date Time.
                         FilePath = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
                         for (int j = 1; j < FilePath.Length; j++)
                         {
-                            builder.Append(FilePath[j] + ":");
+                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
                         }
                         Header.Add("Date Time Digitized");
-                        strValues.Add(builder.ToString());
+                        strValues.Add(builder.ToString().TrimEnd('\0'));
                     }
                     else if (values[i].StartsWith("EXIF_TAG_COMP_BPP:"))
                     {
