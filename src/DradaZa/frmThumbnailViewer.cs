@@ -450,8 +450,6 @@ namespace DradaZa
                 // The bitmap has exactly the requested size, so every thumbnail fills one 70 by 70
                 // image list slot whatever the source aspect.
                 Bitmap returnBitmap = new Bitmap(width, height);
-                Graphics g = Graphics.FromImage(returnBitmap);
-                IntPtr refGraphghics = g.GetHdc();
 
                 //Get a IImage of the Image using the file path
                 imagingFactory.CreateImageFromFile(path, out image);
@@ -466,6 +464,10 @@ namespace DradaZa
                 // release the source image early to avoid running out of memory
                 Marshal.ReleaseComObject(image);
                 image = null;
+
+                // g and its HDC are taken only now, so no failure above leaves them held.
+                Graphics g = Graphics.FromImage(returnBitmap);
+                IntPtr refGraphghics = g.GetHdc();
               
                 // The drawing target is the HDC of returnBitmap, taken from g, so the HDC must
                 // stay valid until this call has returned.

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,10 @@ namespace DradaZa.Tests
                     Application.DoEvents();
                 }
                 Application.DoEvents();
+                // A Graphics left holding its HDC by broken.jpg ends the process in its finalizer;
+                // the test below runs this test alone to see that.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
 
                 Assert.Equal(new[] { "a.jpg JPEG", "b.png PNG", "c.gif GIF", "d.bmp BMP" },
                     viewer.lstViewThumbnails.Items.Cast<ListViewItem>()
@@ -61,6 +66,31 @@ namespace DradaZa.Tests
                         .Select(i => Path.GetFileName(i.FileName) + " " + i.FileFormat));
                 Assert.Equal(4, viewer.imgListArray.Images.Count);
                 Assert.Equal("To View the Image, please tap on thumbnail...", Ui.Field<StatusBar>(viewer, "statusBar").Text);
+            }
+        }
+
+        /// <summary>
+        /// Runs the browse test in a process of its own: there, as in the program, an exception in a
+        /// finalizer ends the process, which the test host's legacy exception policy hides.
+        /// </summary>
+        static void Main()
+        {
+            new ThumbnailViewerTests().BrowseFindsTheFolderThenItsSubfoldersDepthFirstAndSkipsWhatIsNoPicture();
+        }
+
+        [Fact]
+        public void BrowsingAFileThatIsNoPictureLeavesTheProcessRunning()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DradaZa.Tests.exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            };
+            using (Process alone = Process.Start(start))
+            {
+                string error = alone.StandardError.ReadToEnd();
+                alone.WaitForExit();
+                Assert.True(alone.ExitCode == 0, error);
             }
         }
 
