@@ -111,11 +111,14 @@ namespace DradaZa
             List<string> items = new List<string>();
             items.Add("File Name :" + strFileName);
             // libgdiplus reads EXIF only when it opens the file itself, and takes no '\' there.
-            using (Image picture = Image.FromFile(strFileName.Replace('\\', Path.DirectorySeparatorChar)))
+            string path = strFileName.Replace('\\', Path.DirectorySeparatorChar);
+            // The TIFF header right after "Exif\0\0" gives the byte order: "MM" big-endian, "II" little.
+            bool bigEndian = Encoding.ASCII.GetString(File.ReadAllBytes(path)).Contains("Exif\0\0MM");
+            using (Image picture = Image.FromFile(path))
             {
                 foreach (System.Drawing.Imaging.PropertyItem item in picture.PropertyItems)
                 {
-                    string value = ExifValue(item);
+                    string value = ExifValue(item, bigEndian);
                     if (value != null)
                     {
                         items.Add((ImageTag)item.Id + ":" + value);
@@ -127,10 +130,20 @@ namespace DradaZa
 
         /// <summary>
         /// ASCII as its bytes, trailing NUL kept; SHORT and LONG as numbers; RATIONAL and
-        /// SRATIONAL as numerator/denominator. Other types give null.
+        /// SRATIONAL as numerator/denominator. Other types give null. libgdiplus hands the values
+        /// over in the file's byte order, so a big-endian file's elements are turned first.
         /// </summary>
-        private static string ExifValue(System.Drawing.Imaging.PropertyItem item)
+        private static string ExifValue(System.Drawing.Imaging.PropertyItem item, bool bigEndian)
         {
+            if (bigEndian && item.Type != 2)
+            {
+                // A SHORT is 2 bytes; a LONG, and each half of a RATIONAL or SRATIONAL, 4.
+                int size = item.Type == 3 ? 2 : 4;
+                for (int i = 0; i + size <= item.Value.Length; i += size)
+                {
+                    Array.Reverse(item.Value, i, size);
+                }
+            }
             switch (item.Type)
             {
                 case 2:

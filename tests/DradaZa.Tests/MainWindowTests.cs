@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +25,13 @@ namespace DradaZa.Tests
                 Assert.Contains("TAG_DATE_TIME:2024:05:01 12:30:45\0", items);
                 Assert.Contains("EXIF_TAG_EXPOSURE_TIME:1/60", items);
                 Assert.Contains("TAG_RESOLUTION_UNIT:1", items);
+
+                // exif-mm.jpg holds the same tags with its EXIF big-endian.
+                string twin = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "exif-mm.jpg");
+                using (MainWindow bigEndian = new MainWindow(twin, viewer))
+                {
+                    Assert.Equal(items.Skip(1), bigEndian.ExifTagItems().Skip(1));
+                }
             }
         }
 
