@@ -18,6 +18,14 @@ namespace Microsoft.Drawing
         /// other value.
         /// </summary>
         [PreserveSig]
+        uint Clone([MarshalAs(UnmanagedType.IUnknown)] IntPtr NULL, [Out] [MarshalAs(UnmanagedType.Interface)] out IBitmapImage outbmp, [In] [MarshalAs(UnmanagedType.Bool)] bool bNeedCloneProperty);
+
+        [PreserveSig]
+        uint Flip(bool flipX, bool flipY, [System.Runtime.InteropServices.Out] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IBitmapImage outBmp);
+
+        [PreserveSig]
+        uint Resize(uint newWidth, uint newHeight, PixelFormatID pixelFormat, InterpolationHint hints, [System.Runtime.InteropServices.Out] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IBitmapImage outbmp);
+        [PreserveSig]
         uint Rotate(float angle, InterpolationHint hints, [Out] [MarshalAs(UnmanagedType.Interface)] out IBitmapImage outbmp);
         [PreserveSig]
         uint AdjustBrightness(float percent);
@@ -25,13 +33,5 @@ namespace Microsoft.Drawing
         uint AdjustContrast(float shadow, float highlight);
         [PreserveSig]
         uint AdjustGamma(float gamma);
-        [PreserveSig]
-        uint Clone([MarshalAs(UnmanagedType.IUnknown)] IntPtr NULL, [Out] [MarshalAs(UnmanagedType.Interface)] out IBitmapImage outbmp, [In] [MarshalAs(UnmanagedType.Bool)] bool bNeedCloneProperty);
-
-        [PreserveSig]
-        uint Flip(bool flipX, bool flipY, [System.Runtime.InteropServices.Out] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IBitmapImage outBmp);
-
-        [PreserveSig]
-        uint Resize(uint newWidth, uint newHeight, PixelFormatID pixelFormat, InterpolationHint hints, [System.Runtime.InteropServices.Out] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] out IBitmapImage outbmp);              
     }
 }

@@ -14,14 +14,6 @@ namespace Microsoft.Drawing
     [ComVisible(true)]
     public interface IImageDecoder
     {
-        [PreserveSig]
-        uint BeginDecode();
-
-        [PreserveSig]
-        uint Decode();
-
-        [PreserveSig]
-        uint EndDecode();
         /// <summary>
         /// The stream goes across as a COM interface pointer, and the flags as the DecoderInitFlag
         /// value.
@@ -32,20 +24,18 @@ namespace Microsoft.Drawing
                     IStream stream,
                 [In] [MarshalAs(UnmanagedType.Struct)]
                     DecoderInitFlag flags);
-        /// <summary>
-        /// QueryDecoderParam and SetDecoderParam occupy the slots between InitDecoder and
-        /// TerminateDecoder. Removing either would shift every later call.
-        /// </summary>
-        [PreserveSig]
-        uint QueryDecoderParam();
-        [PreserveSig]
-        uint SetDecoderParam();
 
         [PreserveSig]
         uint TerminateDecoder();
 
         [PreserveSig]
-        uint GetFrameCount();
+        uint BeginDecode();
+
+        [PreserveSig]
+        uint Decode();
+
+        [PreserveSig]
+        uint EndDecode();
 
         [PreserveSig]
         uint GetFrameDimensionsCount();
@@ -54,11 +44,39 @@ namespace Microsoft.Drawing
         uint GetFrameDimensionsList();
 
         [PreserveSig]
+        uint GetFrameCount();
+
+        [PreserveSig]
         uint SelectActiveFrame();
+
+        /// <summary>
+        /// GetImageInfo has to stay before GetThumbnail and the property methods. Moving it would
+        /// call a different native slot.
+        /// </summary>
+        [PreserveSig]
+        [MethodImpl(MethodImplOptions.PreserveSig)]
+        uint GetImageInfo(
+                [Out] [MarshalAs(UnmanagedType.Struct)]
+                    out ImageInfo info); // p-invoke to native structure
+
+        /// <summary>
+        /// This method lacks PreserveSig, so a failing HRESULT surfaces as a COMException instead
+        /// of being returned.
+        /// </summary>
+        uint GetThumbnail();
+
+        /// <summary>
+        /// QueryDecoderParam and SetDecoderParam occupy the slots between GetThumbnail and
+        /// GetPropertyCount. Removing either would shift every later call.
+        /// </summary>
+        [PreserveSig]
+        uint QueryDecoderParam();
+        [PreserveSig]
+        uint SetDecoderParam();
 
         // GetPropertyCount(): How many properties are there
         [PreserveSig]
-        int GetPropertyCount([Out] ushort nCount);
+        int GetPropertyCount(out uint nCount);
 
         // GetPropertyIdList(): Fills out an array list with properties supported by this decoder.  Array must
         // be pre-allocated with size returned from GetPropertyCount
@@ -66,7 +84,7 @@ namespace Microsoft.Drawing
         [MethodImpl(MethodImplOptions.PreserveSig)]
         int GetPropertyIdList(
             uint numOfProperty,  // Number of properties to retrieve
-            out IntPtr list // Start of the buffer to fill with PROPID values
+            [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] uint[] list // Start of the buffer to fill with PROPID values
             );
 
         // GetPropertyItemSize(): How big is a particular property
@@ -81,9 +99,9 @@ namespace Microsoft.Drawing
         [PreserveSig]
         [MethodImpl(MethodImplOptions.PreserveSig)]
         int GetPropertyItem(
-                ulong propId,           // ID of the property of interest
+                uint propId,            // ID of the property of interest
                 uint propSize,          // Size of the property structure
-                out PropertyItem buffer // Buffer into which property will be copied
+                IntPtr buffer           // Buffer of propSize bytes into which property will be copied
             );
 
         // GetPropertySize(): How big is the buffer required to retrieve all the properties
@@ -100,14 +118,14 @@ namespace Microsoft.Drawing
         int GetAllPropertyItems(
                 uint totalBufferSize,       // Total size of the buffer (see GetAllPropertySize())
                 uint numProperties,         // Total number of properties to get
-                out PropertyItem allItems  // Buffer to fill with properties
+                IntPtr allItems            // Buffer of totalBufferSize bytes to fill with properties
             );
 
         // RemovePropertyItem(): Gets rid of the specified property
         [PreserveSig]
         [MethodImpl(MethodImplOptions.PreserveSig)]
         int RemovePropertyItem(
-                ulong propId   // ID of the property to remove
+                uint propId    // ID of the property to remove
             );
 
         // SetPropertyItem(): Sets the specified property
@@ -116,21 +134,5 @@ namespace Microsoft.Drawing
         int SetPropertyItem(
                 PropertyItem item   // GDI+ property item to set
             );
-
-        /// <summary>
-        /// GetImageInfo has to stay after the property methods. Moving it would call a different
-        /// native slot.
-        /// </summary>
-        [PreserveSig]
-        [MethodImpl(MethodImplOptions.PreserveSig)]
-        uint GetImageInfo(
-                [Out] [MarshalAs(UnmanagedType.Struct)]
-                    out ImageInfo info); // p-invoke to native structure
-
-        /// <summary>
-        /// This method lacks PreserveSig, so a failing HRESULT surfaces as a COMException instead
-        /// of being returned.
-        /// </summary>
-        uint GetThumbnail();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Drawing
@@ -34,17 +35,17 @@ namespace Microsoft.Drawing
     /// A PropertyItem object stores information about the storage format and size
     /// of the data in a metadata property.
     /// </summary>
-    [StructLayout(LayoutKind.Auto)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct PropertyItem
     {
         /// <summary>
         /// Specifies the identifier for this metadata property.
         /// </summary>
-        public ulong id; // Contains an elementid
+        public uint id; // Contains an elementid
         /// <summary>
         /// Specifies the length of the value array in bytes.
         /// </summary>
-        public ulong length; // Contains the length of the array pointed to by value. 
+        public uint length; // Contains the length of the array pointed to by value. 
         /// <summary>
         /// Specifies the storage format for the data in the metadata property.
         /// </summary>
@@ -60,7 +61,7 @@ namespace Microsoft.Drawing
         /// <description>
         /// length: Value of an element, expressed in bytes. For multivalued elements (SRationals, for example), Length is the size of the entire array.
         /// </description>
-        public byte[] value; // Contains the array of metadata elements. Different elements may need different casts.
+        public IntPtr value; // Points to the array of metadata elements. Different elements may need different casts.
 
         /// <summary>
         /// Element converted to string type
