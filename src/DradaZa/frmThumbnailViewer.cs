@@ -56,6 +56,9 @@ namespace DradaZa
                 this.asyncLoading.Abort();
             }
 
+            // Shows the task bar hidden in the constructor again, whichever way the form closes.
+            frmThumbnailViewer.ShowWindow(frmThumbnailViewer.FindWindow("HHTaskBar", ""), SW_SHOW);
+
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -107,8 +110,8 @@ namespace DradaZa
         /// </summary>
         public frmThumbnailViewer()
         {
-            // The device task bar is hidden for the whole session, so every exit path has to show
-            // it again; only the close button does so here.
+            // The device task bar is hidden while the viewer is open; the close button and Dispose
+            // show it again.
             int iHFind = frmThumbnailViewer.FindWindow("HHTaskBar", "");
             frmThumbnailViewer.ShowWindow(iHFind, SW_HIDE);
             InitializeComponent();
@@ -160,7 +163,12 @@ namespace DradaZa
             frmThumbnailViewer.ShowWindow(iHFind, SW_SHOW);
 
             // Releases the imaging factory before exit; after this no thumbnail can be created, so
-            // it must run only once loading has stopped.
+            // loading is stopped first.
+            if (this.asyncLoading != null)
+            {
+                this.asyncLoading.Abort();
+                this.asyncLoading.Join();
+            }
             ReleaseMemory();
             this.Close();
             Application.Exit();
@@ -210,8 +218,7 @@ namespace DradaZa
 
 
                             // The root is matched separately because appending a backslash to it
-                            // would give a double separator; subfolders of the root are not
-                            // searched in this branch.
+                            // would give a double separator.
                             if (this.objFolderBorwseDlg.SelectedPath == @"\")
                             {
                                 string[] files = Directory.GetFiles(@"\", "*.jpg");
@@ -245,7 +252,8 @@ namespace DradaZa
                                     OpenFiles(filename, ImageFormat.GIF);
 
                                 }
-                      
+
+                                DirSearch(@"\");
                             }
 
                             else
@@ -292,10 +300,11 @@ namespace DradaZa
                             
                             
                                            
-                            // Items.Count is read from the worker thread, and earlier additions
-                            // were posted with BeginInvoke, so the count may not include the last
-                            // items yet.
-                            if (this.lstViewThumbnails.Items.Count > 0)
+                            // Items.Count is read on the UI thread, after the additions posted
+                            // before it with BeginInvoke.
+                            int count = 0;
+                            this.lstViewThumbnails.Invoke(new UIThreadDelegate(delegate { count = this.lstViewThumbnails.Items.Count; }));
+                            if (count > 0)
                                 this.statusBar.BeginInvoke(new StatusBarUpdate(this.StatusBarStatusUpdate), new object[1] { "To View the Image, please tap on thumbnail..." });
 
                             else
@@ -434,6 +443,9 @@ namespace DradaZa
         public ListViewItem FromFileNative(string path, int width, int height , ImageFormat imgFormat)
         {
             IImage image = null, thumbnail = null;
+            Bitmap returnBitmap = null;
+            Graphics g = null;
+            IntPtr refGraphghics = IntPtr.Zero;
             ImageInformation objImageInformation = new ImageInformation();
             ListViewItem objListViewItem = null;
                        
@@ -449,7 +461,7 @@ namespace DradaZa
 
                 // The bitmap has exactly the requested size, so every thumbnail fills one 70 by 70
                 // image list slot whatever the source aspect.
-                Bitmap returnBitmap = new Bitmap(width, height);
+                returnBitmap = new Bitmap(width, height);
 
                 //Get a IImage of the Image using the file path
                 imagingFactory.CreateImageFromFile(path, out image);
@@ -466,8 +478,8 @@ namespace DradaZa
                 image = null;
 
                 // g and its HDC are taken only now, so no failure above leaves them held.
-                Graphics g = Graphics.FromImage(returnBitmap);
-                IntPtr refGraphghics = g.GetHdc();
+                g = Graphics.FromImage(returnBitmap);
+                refGraphghics = g.GetHdc();
               
                 // The drawing target is the HDC of returnBitmap, taken from g, so the HDC must
                 // stay valid until this call has returned.
@@ -486,8 +498,8 @@ namespace DradaZa
                 image = null;
                 
                 
-                //Adding the returnBitmap to the Image Array.
-                imgListArray.Images.Add(returnBitmap);
+                //Adding the returnBitmap to the Image Array, on the UI thread that paints it.
+                this.lstViewThumbnails.Invoke(new UIThreadDelegate(delegate { imgListArray.Images.Add(returnBitmap); }));
 
 
                 objImageInformation.FileName = path;
@@ -495,8 +507,8 @@ namespace DradaZa
 
                 //Creating theobject to populate the tool tip texts.    
                 objListViewItem.Tag = objImageInformation;
-                // The index is read right after the add, which assumes no other thread adds images
-                // in between.
+                // The index is read right after the add; only the UI thread adds images, and only
+                // one worker runs at a time.
                 objListViewItem.ImageIndex = imgListArray.Images.Count - 1;
                
                
@@ -509,7 +521,11 @@ namespace DradaZa
             }
             catch (Exception ex)
             {
-                
+                // A file that fails part way leaves no HDC, Graphics, bitmap or COM image held.
+                if (g != null) { g.ReleaseHdc(refGraphghics); g.Dispose(); }
+                if (image != null) Marshal.ReleaseComObject(image);
+                if (thumbnail != null) Marshal.ReleaseComObject(thumbnail);
+                if (returnBitmap != null) returnBitmap.Dispose();
                 return null;
             }
 
@@ -662,6 +678,7 @@ namespace DradaZa
                                                            
 
                     objCustomMessage.ShowDialog();
+                    objCustomMessage.Dispose();
                     
                 }
             }
