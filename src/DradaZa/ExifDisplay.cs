@@ -57,11 +57,11 @@ namespace DradaZa
                 {
                     if (values[i].StartsWith("File Name :"))
                     {
-                        // The file name becomes the window caption rather than a row. Only the
-                        // text between the first and second colon is used, so "File Name : a.jpg"
-                        // gives " a.jpg", leading space included.
+                        // The file name becomes the window caption rather than a row. All the
+                        // text after the first colon is used, so "File Name : a.jpg" gives
+                        // " a.jpg", leading space included, and a drive's colon is kept.
                         FilePath = values[i].Split(':');
-                        Text = FilePath[1];
+                        Text = values[i].Substring(FilePath[0].Length + 1);
                     }
                     else if (values[i].StartsWith("TAG_EQUIP_MAKE:"))
                     {

@@ -68,6 +68,8 @@ namespace DradaZa
                 // The timer is never disabled here, so it keeps ticking every 8 seconds and sets
                 // these same two values again.
                 btnOK.Visible = true;
+                // The notice is only ever painted onto the picture box, so it is painted again.
+                picSpalash.Invalidate();
 
             }
             catch (Exception ex)
@@ -94,12 +96,14 @@ namespace DradaZa
         private void picSpalash_Paint(object sender, PaintEventArgs e)
         {
             // The frame is painted first so the label text drawn after it stays on top.
-            e.Graphics.DrawRectangle(new Pen(Color.White, 6), new Rectangle(0, 0, picSpalash.ClientRectangle.Width, picSpalash.ClientRectangle.Height));
+            using (Pen pen = new Pen(Color.White, 6))
+                e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, picSpalash.ClientRectangle.Width, picSpalash.ClientRectangle.Height));
             // The labels are hidden in the designer and only these painted copies show, so label
-            // backgrounds never cover the image.
+            // backgrounds never cover the image; the initializing notice goes once OK shows.
             DrawLabelOnPictureBox(lblHdr, picSpalash, e.Graphics);
             DrawLabelOnPictureBox(lblBody, picSpalash, e.Graphics);
-            DrawLabelOnPictureBox(lblInit, picSpalash, e.Graphics);
+            if (!btnOK.Visible)
+                DrawLabelOnPictureBox(lblInit, picSpalash, e.Graphics);
             DrawLabelOnPictureBox(lblFooter, picSpalash, e.Graphics);
 
         }
