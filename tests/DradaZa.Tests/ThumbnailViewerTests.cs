@@ -95,6 +95,21 @@ namespace DradaZa.Tests
         }
 
         [Fact]
+        public void TheInformationDialogsViewAndIgnoreButtonsLieAboveItsBackground()
+        {
+            using (CustomMessageBox box = new CustomMessageBox(null))
+            {
+                box.Show();
+                foreach (string name in new[] { "imgBtnView", "imgBtnIgnore" })
+                {
+                    Control button = Ui.Field<Control>(box, name);
+                    Point middle = new Point(button.Left + button.Width / 2, button.Top + button.Height / 2);
+                    Assert.Same(button, box.GetChildAtPoint(middle));
+                }
+            }
+        }
+
+        [Fact]
         public void TheArrowsPageTheThumbnailsDownAndBackUp()
         {
             using (frmThumbnailViewer viewer = new frmThumbnailViewer())
