@@ -60,8 +60,7 @@ namespace DradaZa
                         // The file name becomes the window caption rather than a row. All the
                         // text after the first colon is used, so "File Name : a.jpg" gives
                         // " a.jpg", leading space included, and a drive's colon is kept.
-                        FilePath = values[i].Split(':');
-                        Text = values[i].Substring(FilePath[0].Length + 1);
+                        Text = values[i].Substring(values[i].IndexOf(':') + 1);
                     }
                     else if (values[i].StartsWith("TAG_EQUIP_MAKE:"))
                     {
