@@ -80,7 +80,7 @@ namespace DradaZa
             this.imgBtnClose.Name = "imgBtnClose";
             this.imgBtnClose.Size = new System.Drawing.Size(48, 45);
             this.imgBtnClose.TabIndex = 26;
-            this.imgBtnClose.Click += new System.EventHandler(this.imgBtnIgnore_Click);
+            this.imgBtnClose.Click += new System.EventHandler(this.imgBtnClose_Click);
             // 
             // About
             // 

@@ -20,10 +20,7 @@ namespace DradaZa
             this.Location = new Point(WIDTH / 2, HEIGHT / 2);
         }
 
-        /// <summary>
-        /// Wired to imgBtnClose's Click event.
-        /// </summary>
-        private void imgBtnIgnore_Click(object sender, EventArgs e)
+        private void imgBtnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
