@@ -29,8 +29,8 @@ namespace DradaZa
                 {
                     strValues[0] = Header[i];
                     strValues[1] = values[i];
-                    ListViewItem iteam = new ListViewItem(strValues);
-                    lstViewExif.Items.Add(iteam);
+                    ListViewItem item = new ListViewItem(strValues);
+                    lstViewExif.Items.Add(item);
                 }
             }
             catch(Exception ex)
@@ -52,7 +52,7 @@ namespace DradaZa
                 List<string> strValues = new List<string>();
                 List<string> Header = new List<string>();
                 // Scratch array reused by every branch for the pieces of the current line.
-                String[] FilePath = null;
+                String[] parts = null;
                 for (int i = 0; i < values.Count; i++)
                 {
                     if (values[i].StartsWith("File Name :"))
@@ -67,93 +67,93 @@ namespace DradaZa
                         // The value is the text after the first colon, up to any next colon. A key
                         // with nothing after it gives an empty value, since Split still returns
                         // two pieces.
-                        FilePath = values[i].Split(':');
+                        parts = values[i].Split(':');
                         // A value ending in a NUL character loses exactly that one character, so
                         // "abc\0" becomes "abc". Only one trailing NUL is removed.
-                        if (FilePath[1].EndsWith("\0"))
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Make");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
 
                         }
                         else
                         {
                             Header.Add("Make");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
                     }
                     else if (values[i].StartsWith("TAG_EQUIP_MODEL:"))
                     {
                         // Every single-value tag below repeats the same split and trailing-NUL
                         // strip, changing only the row label.
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Model");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Model");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
                     }
                     else if (values[i].StartsWith("TAG_ORIENTATION:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Orientation");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Orientation");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
                     }
                     else if (values[i].StartsWith("TAG_X_RESOLUTION:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("X Resolution");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("X Resolution");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("TAG_Y_RESOLUTION:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Y Resolution");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Y Resolution");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("TAG_RESOLUTION_UNIT:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Resolution Unit");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Resolution Unit");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
@@ -162,70 +162,70 @@ namespace DradaZa
                         // Date values contain colons themselves, so every piece after the key is
                         // rejoined with colons between the pieces, and the trailing NUL is
                         // stripped, so "TAG_DATE_TIME:a:b:c\0" gives "a:b:c".
-                        FilePath = values[i].Split(':');
+                        parts = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
-                        for (int j = 1; j < FilePath.Length; j++)
+                        for (int j = 1; j < parts.Length; j++)
                         {
-                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
+                            builder.Append(j > 1 ? ":" + parts[j] : parts[j]);
                         }
                         Header.Add("Date Time");
                         strValues.Add(builder.ToString().TrimEnd('\0'));
                     }
                     else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_TIME:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Exposure Time");
                             // The unit is added after the NUL is removed, so "1/60\0" shows as
                             // "1/60 s".
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1) + " s");
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1) + " s");
                         }
                         else
                         {
                             Header.Add("Exposure Time");
-                            strValues.Add(FilePath[1] + " s");
+                            strValues.Add(parts[1] + " s");
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_PROG:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Exposure Program");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Exposure Program");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_ISO_SPEED:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("ISO Speed Ratings");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("ISO Speed Ratings");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_D_T_ORIG:"))
                     {
                         // Same rejoin as Date Time.
-                        FilePath = values[i].Split(':');
+                        parts = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
-                        for (int j = 1; j < FilePath.Length; j++)
+                        for (int j = 1; j < parts.Length; j++)
                         {
-                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
+                            builder.Append(j > 1 ? ":" + parts[j] : parts[j]);
                         }
                         Header.Add("Date Time Original");
                         strValues.Add(builder.ToString().TrimEnd('\0'));
@@ -233,161 +233,161 @@ namespace DradaZa
                     else if (values[i].StartsWith("EXIF_TAG_D_T_DIGITIZED:"))
                     {
                         // Same rejoin as Date Time.
-                        FilePath = values[i].Split(':');
+                        parts = values[i].Split(':');
                         StringBuilder builder = new StringBuilder();
-                        for (int j = 1; j < FilePath.Length; j++)
+                        for (int j = 1; j < parts.Length; j++)
                         {
-                            builder.Append(j > 1 ? ":" + FilePath[j] : FilePath[j]);
+                            builder.Append(j > 1 ? ":" + parts[j] : parts[j]);
                         }
                         Header.Add("Date Time Digitized");
                         strValues.Add(builder.ToString().TrimEnd('\0'));
                     }
                     else if (values[i].StartsWith("EXIF_TAG_COMP_BPP:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Compressed Bpp");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Compressed Bpp");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_EXPOSURE_BIAS:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Exposure Bias");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Exposure Bias");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_MAX_APERATURE:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Max Aperature");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Max Aperature");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_METERING_MODE:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Metering Mode");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Metering Mode");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_LIGHT_SOURCE:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Light Source");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Light Source");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_FLASH:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Flash");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Flash");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_FOCAL_LENGTH:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Focal Length");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Focal Length");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_COLOR_SPACE:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Color Space");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Color Space");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
 
                     }
                     else if (values[i].StartsWith("EXIF_TAG_PIX_X_DIM:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Image Width");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Image Width");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
                     }
                     else if (values[i].StartsWith("EXIF_TAG_PIX_Y_DIM:"))
                     {
-                        FilePath = values[i].Split(':');
-                        if (FilePath[1].EndsWith("\0"))
+                        parts = values[i].Split(':');
+                        if (parts[1].EndsWith("\0"))
                         {
                             Header.Add("Image Height");
-                            strValues.Add(FilePath[1].Remove(FilePath[1].Length - 1, 1));
+                            strValues.Add(parts[1].Remove(parts[1].Length - 1, 1));
                         }
                         else
                         {
                             Header.Add("Image Height");
-                            strValues.Add(FilePath[1]);
+                            strValues.Add(parts[1]);
                         }
                     }
                 }
