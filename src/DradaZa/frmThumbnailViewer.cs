@@ -98,7 +98,7 @@ namespace DradaZa
         private ImageButton btnClose;
         private ImageButton btnDownArrow;
         private ImageButton btnUpArrow;
-        private CustomFolderDlg.Windows.Forms.FolderBrowserDialog objFolderBorwseDlg;
+        private CustomFolderDlg.Windows.Forms.FolderBrowserDialog objFolderBrowseDlg;
 
         public Thread asyncLoading = null;
         #endregion
@@ -188,16 +188,15 @@ namespace DradaZa
                     this.asyncLoading.Join();
                     // The old dialog is disposed only here, after its worker is gone, because the
                     // worker reads SelectedPath from this field.
-                    this.objFolderBorwseDlg.Dispose();
+                    this.objFolderBrowseDlg.Dispose();
                     
                 }
 
-                this.objFolderBorwseDlg = new CustomFolderDlg.Windows.Forms.FolderBrowserDialog();
+                this.objFolderBrowseDlg = new CustomFolderDlg.Windows.Forms.FolderBrowserDialog();
 
-                string strFilePath = string.Empty;
                 
 
-                if (this.objFolderBorwseDlg.ShowDialog() == DialogResult.OK)
+                if (this.objFolderBrowseDlg.ShowDialog() == DialogResult.OK)
                 {
                     // Items and images are cleared together because each item's ImageIndex points
                     // into imgListArray by position; clearing one alone would break that pairing.
@@ -207,7 +206,7 @@ namespace DradaZa
                         this.imgListArray.Images.Clear();
                     }
 
-                    if (this.objFolderBorwseDlg.SelectedPath.Length > 0)
+                    if (this.objFolderBrowseDlg.SelectedPath.Length > 0)
                     {
                         
                         // Searching and thumbnail creation run off the UI thread; every control
@@ -219,7 +218,7 @@ namespace DradaZa
 
                             // The root is matched separately because appending a backslash to it
                             // would give a double separator.
-                            if (this.objFolderBorwseDlg.SelectedPath == @"\")
+                            if (this.objFolderBrowseDlg.SelectedPath == @"\")
                             {
                                 string[] files = Directory.GetFiles(@"\", "*.jpg");
 
@@ -260,7 +259,7 @@ namespace DradaZa
                             {
 
 
-                                string[] files = Directory.GetFiles(@objFolderBorwseDlg.SelectedPath + @"\", "*.jpg");
+                                string[] files = Directory.GetFiles(@objFolderBrowseDlg.SelectedPath + @"\", "*.jpg");
 
                                 foreach (string filename in files)
                                 {
@@ -268,7 +267,7 @@ namespace DradaZa
 
                                 }
 
-                                string[] files1 = Directory.GetFiles(@objFolderBorwseDlg.SelectedPath + @"\", "*.bmp");
+                                string[] files1 = Directory.GetFiles(@objFolderBrowseDlg.SelectedPath + @"\", "*.bmp");
 
                                 foreach (string filename in files1)
                                 {
@@ -276,7 +275,7 @@ namespace DradaZa
 
                                 }
 
-                                string[] files2 = Directory.GetFiles(@objFolderBorwseDlg.SelectedPath + @"\", "*.png");
+                                string[] files2 = Directory.GetFiles(@objFolderBrowseDlg.SelectedPath + @"\", "*.png");
 
                                 foreach (string filename in files2)
                                 {
@@ -284,7 +283,7 @@ namespace DradaZa
 
                                 }
 
-                                string[] files3 = Directory.GetFiles(@objFolderBorwseDlg.SelectedPath + @"\", "*.gif");
+                                string[] files3 = Directory.GetFiles(@objFolderBrowseDlg.SelectedPath + @"\", "*.gif");
 
                                 foreach (string filename in files3)
                                 {
@@ -294,7 +293,7 @@ namespace DradaZa
 
                                 // Subfolders are searched after the selected folder's own files,
                                 // so its pictures appear first.
-                                DirSearch(@objFolderBorwseDlg.SelectedPath + @"\");
+                                DirSearch(@objFolderBrowseDlg.SelectedPath + @"\");
                             }
 
                             
@@ -321,9 +320,8 @@ namespace DradaZa
                 }
             }
 
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
         }
 
@@ -381,9 +379,8 @@ namespace DradaZa
             }
 
 
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
 
             catch (Exception ex)
@@ -416,9 +413,8 @@ namespace DradaZa
 
                               
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
             catch (Exception ex)
             {
@@ -445,7 +441,7 @@ namespace DradaZa
             IImage image = null, thumbnail = null;
             Bitmap returnBitmap = null;
             Graphics g = null;
-            IntPtr refGraphghics = IntPtr.Zero;
+            IntPtr hdc = IntPtr.Zero;
             ImageInformation objImageInformation = new ImageInformation();
             ListViewItem objListViewItem = null;
                        
@@ -479,14 +475,14 @@ namespace DradaZa
 
                 // g and its HDC are taken only now, so no failure above leaves them held.
                 g = Graphics.FromImage(returnBitmap);
-                refGraphghics = g.GetHdc();
+                hdc = g.GetHdc();
               
                 // The drawing target is the HDC of returnBitmap, taken from g, so the HDC must
                 // stay valid until this call has returned.
-                thumbnail.Draw(refGraphghics, ref bounds, IntPtr.Zero);
+                thumbnail.Draw(hdc, ref bounds, IntPtr.Zero);
                 
                 //Drawing the Thumbnail Image to the graphics object.
-                g.ReleaseHdc(refGraphghics);
+                g.ReleaseHdc(hdc);
 
                 // release the thumbnail image
                 Marshal.ReleaseComObject(thumbnail);
@@ -514,15 +510,14 @@ namespace DradaZa
                
 
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
                 return null;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // A file that fails part way leaves no HDC, Graphics, bitmap or COM image held.
-                if (g != null) { g.ReleaseHdc(refGraphghics); g.Dispose(); }
+                if (g != null) { g.ReleaseHdc(hdc); g.Dispose(); }
                 if (image != null) Marshal.ReleaseComObject(image);
                 if (thumbnail != null) Marshal.ReleaseComObject(thumbnail);
                 if (returnBitmap != null) returnBitmap.Dispose();
@@ -546,9 +541,8 @@ namespace DradaZa
             {
                 statusBar.Text = strStatus;
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
             catch (Exception ex)
             {
@@ -567,9 +561,8 @@ namespace DradaZa
                 if (this.imagingFactory != null)
                     Marshal.ReleaseComObject(this.imagingFactory);
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
             catch (Exception ex)
             {
@@ -608,9 +601,8 @@ namespace DradaZa
                     this.lstViewThumbnails.EndUpdate();
                 }
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
             }
             catch (Exception ex)
             {
@@ -682,9 +674,8 @@ namespace DradaZa
                     
                 }
             }
-            catch (ThreadAbortException ex)
+            catch (ThreadAbortException)
             {
-                string s = ex.Message;
 
             }
             catch (Exception ex)
