@@ -114,7 +114,7 @@ namespace DradaZa
                 image.ulFlags = LVBKIF_SOURCE_HBITMAP | (tileLayout ? LVBKIF_STYLE_TILE : LVBKIF_STYLE_NORMAL);
                 // GetHbitmap creates a new GDI bitmap handle on every call, and this handle is
                 // what the list view receives.
-                image.hbm = (IntPtr)bitmap.GetHbitmap();
+                image.hbm = bitmap.GetHbitmap();
                 image.xOffsetPercent = xOffsetPercent;
                 image.yOffsetPercent = yOffsetPercent;
             }
