@@ -57,7 +57,7 @@ namespace DradaZa
 
 
             int* rotated = (int*)rotatedData.Scan0.ToPointer();
-            int rotatedByRotationType;
+            int rotatedRowOffset;
             switch (rotationAngle)
             {
                     #region Degree 90
@@ -83,10 +83,9 @@ namespace DradaZa
                         for (int pixelIndex = 0; pixelIndex < originalWidth; pixelIndex++)
                         {
                             int x = pixelIndex + rowIndex * originalWidth;
-                            int j = pixelIndex;
                             // Original column c becomes rotated row c, so pixel (row 0, column 1)
                             // lands at rotated index 2 plus 1 times 3, which is 5.
-                            int y = i + j * rotatedWidth;
+                            int y = i + pixelIndex * rotatedWidth;
                             rotated[y] = *((int*)(origData.Scan0) + x);
                         }
                     }
@@ -112,14 +111,14 @@ namespace DradaZa
                     {
                         // Row r moves to row height minus one minus r; within it, column c moves
                         // to width minus one minus c, so the image is mirrored on both axes.
-                        rotatedByRotationType = (maximumHeight - rowIndex) * rotatedWidth;
+                        rotatedRowOffset = (maximumHeight - rowIndex) * rotatedWidth;
 
 
                         for (int pixelIndex = 0; pixelIndex < originalWidth; pixelIndex++)
                         {
                             int x = pixelIndex + rowIndex * originalWidth;
                             int k = maximumWidth - pixelIndex;
-                            int e = k + rotatedByRotationType;
+                            int e = k + rotatedRowOffset;
                             rotated[e] = *((int*)origData.Scan0 + x);
                         }
                     }
@@ -145,7 +144,6 @@ namespace DradaZa
 
                     for (int rowIndex = 0; rowIndex < originalHeight; rowIndex++)
                     {
-                        int m = rowIndex;
                         for (int pixelIndex = 0; pixelIndex < originalWidth; pixelIndex++)
                         {
                             int x = pixelIndex + rowIndex * originalWidth;
@@ -153,7 +151,7 @@ namespace DradaZa
                             // Original row r becomes rotated column r, and column c becomes
                             // rotated row height minus one minus c. With a 4 by 3 original, pixel
                             // (0, 0) goes to row 3, column 0, which is index 9.
-                            int y = m + n * rotatedWidth;
+                            int y = rowIndex + n * rotatedWidth;
                             rotated[y] = *((int*)origData.Scan0 + x);
                         }
                     }
