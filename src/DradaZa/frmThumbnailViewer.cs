@@ -483,6 +483,7 @@ namespace DradaZa
                 
                 //Drawing the Thumbnail Image to the graphics object.
                 g.ReleaseHdc(hdc);
+                hdc = IntPtr.Zero;
 
                 // release the thumbnail image
                 Marshal.ReleaseComObject(thumbnail);
@@ -517,7 +518,9 @@ namespace DradaZa
             catch (Exception)
             {
                 // A file that fails part way leaves no HDC, Graphics, bitmap or COM image held.
-                if (g != null) { g.ReleaseHdc(hdc); g.Dispose(); }
+                // ReleaseHdc throws for an HDC that is not held, so only a held one is released.
+                if (hdc != IntPtr.Zero) g.ReleaseHdc(hdc);
+                if (g != null) g.Dispose();
                 if (image != null) Marshal.ReleaseComObject(image);
                 if (thumbnail != null) Marshal.ReleaseComObject(thumbnail);
                 if (returnBitmap != null) returnBitmap.Dispose();
